@@ -66,6 +66,8 @@ namespace TheTvDb
 
                 if (body == null)
                 {
+                    // Mono's listener drops the connection after an error status: the client is told so
+                    response.KeepAlive = false;
                     response.StatusCode = 404;
                     return;
                 }
