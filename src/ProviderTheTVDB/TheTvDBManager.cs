@@ -39,7 +39,7 @@ namespace ProviderTheTVDB
 
         /// <summary>
         /// language=all returns every language's entry for a series, so FindPossible filters by the
-        /// configured language itself; {0} receives the requested name as given.
+        /// configured language itself; {0} receives the requested name escaped for the query string.
         /// </summary>
         private static readonly string apiSearch = "http://www.thetvdb.com/api/GetSeries.php?language=all&seriesname={0}";
         /// <summary>
@@ -80,7 +80,7 @@ namespace ProviderTheTVDB
             {
                 Tracer.TracerInstance.TraceInformation(string.Format("Start to Download File Url:{0}", string.Format(apiSearch, request.Name)));
                 //On télécharge le résultat
-                var rootNode = DownloadManager.RetrieveXmlWebRequest(string.Format(apiSearch, request.Name));
+                var rootNode = DownloadManager.RetrieveXmlWebRequest(string.Format(apiSearch, Uri.EscapeDataString(request.Name)));
                 Tracer.TracerInstance.TraceInformation(string.Format("End to Download File Url:{0}", string.Format(apiSearch, request.Name)));
 
                 //On tente de mapper les resultats dans la classe
@@ -105,7 +105,7 @@ namespace ProviderTheTVDB
                                 Id = int.Parse(s.id.ToString()),
                                 Name = s.SeriesName,
                                 Overview = s.Overview,
-                                Picture = new Uri(BannerUrl + s.banner),
+                                Picture = string.IsNullOrEmpty(s.banner) ? null : new Uri(BannerUrl + s.banner),
                                 Year = string.IsNullOrEmpty(s.FirstAired) ? 0 : int.Parse(s.FirstAired.Substring(0, 4))
                             };
                             retour.Add(p);
@@ -242,13 +242,13 @@ namespace ProviderTheTVDB
 
                     // A season exists only if at least one episode belongs to it, so season 0 is
                     // found only when episodes are numbered 0 for their season.
-                    if (resultDto.Episode.Where(s => s.SeasonNumber == seasonNumber).Any())
+                    if (resultDto.Episode != null && resultDto.Episode.Where(s => s.SeasonNumber == seasonNumber).Any())
                     {
                         retour = new Season();
                         retour.Number = seasonNumber;
                         // Keeps season-type banners for this season number that have a path,
                         // turned into absolute URLs; an empty list is possible.
-                        retour.Images = bannerDto.Banner.Where(b => b.BannerType == "season" && b.Season == seasonNumber && !string.IsNullOrEmpty(b.BannerPath)).Select(b => new Uri(BannerUrl + b.BannerPath)).ToList();
+                        retour.Images = (bannerDto.Banner ?? new BannersBanner[0]).Where(b => b.BannerType == "season" && b.Season == seasonNumber && !string.IsNullOrEmpty(b.BannerPath)).Select(b => new Uri(BannerUrl + b.BannerPath)).ToList();
                     }
                 }
             }            
@@ -273,7 +273,7 @@ namespace ProviderTheTVDB
                 var resultDto = new XmlSerializer(typeof(Data)).Deserialize(doc.Root.CreateReader()) as Data;
                 if (resultDto != null)
                 {
-                    var containEpisode = resultDto.Episode.Where(s => s.SeasonNumber == seasonNumber && s.EpisodeNumber == episodeNumber).Any();
+                    var containEpisode = resultDto.Episode != null && resultDto.Episode.Where(s => s.SeasonNumber == seasonNumber && s.EpisodeNumber == episodeNumber).Any();
                     if (containEpisode)
                     {
                         var bannerDto = new XmlSerializer(typeof(Banners)).Deserialize(banner.Root.CreateReader()) as Banners; 

@@ -72,6 +72,8 @@ namespace ProviderTheTVDB.Tests
             Assert.Equal(Banner("graphical/80101-g1.jpg"), fr.Picture);
             Assert.Equal(2009, fr.Year);
             Assert.Equal("A harbour master looks into the disappearances in the bay.", en.Overview);
+            // the whole name reaches the database, ampersand included
+            Assert.Empty(Manager("fr").FindPossible(new ProviderSearchRequest { Name = "Harbour & Co", Type = MediaType.Serie }));
         }
 
         [Fact]
@@ -108,6 +110,8 @@ namespace ProviderTheTVDB.Tests
 
             Assert.Equal(1, season.Number);
             Assert.Equal(new[] { Banner("seasons/80101-1.jpg") }, season.Images);
+            // 80102 has no banner at all
+            Assert.Empty(Manager("fr").FetchSeason(80102, 1).Images);
         }
 
         [Fact]
