@@ -281,7 +281,7 @@ namespace ProviderTheTVDB
                         retour = new Episode();
                         retour.Id = int.Parse(episode.id.ToString());
                         retour.Name = episode.EpisodeName;
-                        retour.Number = (int)episode.EpisodeNumber;
+                        retour.Number = episode.EpisodeNumber;
                         retour.Overview = episode.Overview;
                         // Same date and invariant-culture rating rules as the series: "2005-09-13"
                         // gives 2005, empty values give 0.
@@ -292,7 +292,7 @@ namespace ProviderTheTVDB
                         retour.Directors = !string.IsNullOrEmpty(episode.Director) ? new List<string>(episode.Director.Trim('|').Split('|')) : new List<string>();
                         retour.Writers = !string.IsNullOrEmpty(episode.Writer) ? new List<string>(episode.Writer.Trim('|').Split('|')) : new List<string>();
                         retour.GuestStars = !string.IsNullOrEmpty(episode.GuestStars) ? new List<string>(episode.GuestStars.Trim('|').Split('|')) : new List<string>();
-                        retour.SeasonNumber = (int)episode.SeasonNumber;
+                        retour.SeasonNumber = episode.SeasonNumber;
                         
                         retour.Images = new List<Uri>();
                         // The episode image comes only from the episode's own filename field, so
